@@ -1,0 +1,11 @@
+using System;
+
+namespace QuaviNia.XTime.Spider.Spider;
+
+/// <summary>
+/// Entity stored in the PreContentInfos table.
+/// </summary>
+public class PreContentInfos
+{
+    public Guid Id { get; set; }
+}

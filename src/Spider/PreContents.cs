@@ -1,0 +1,11 @@
+using System;
+
+namespace QuaviNia.XTime.Spider.Spider;
+
+/// <summary>
+/// Entity stored in the PreContents table.
+/// </summary>
+public class PreContents
+{
+    public Guid Id { get; set; }
+}
