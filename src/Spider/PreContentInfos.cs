@@ -3,7 +3,7 @@ using System;
 namespace QuaviNia.XTime.Spider.Spider;
 
 /// <summary>
-/// Entity stored in the PreContentInfos table.
+/// Entity stored in the prefixed PreContentInfos table.
 /// </summary>
 public class PreContentInfos
 {

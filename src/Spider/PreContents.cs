@@ -3,7 +3,7 @@ using System;
 namespace QuaviNia.XTime.Spider.Spider;
 
 /// <summary>
-/// Entity stored in the PreContents table.
+/// Entity stored in the prefixed PreContents table.
 /// </summary>
 public class PreContents
 {

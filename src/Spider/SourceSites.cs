@@ -3,7 +3,7 @@ using System;
 namespace QuaviNia.XTime.Spider.Spider;
 
 /// <summary>
-/// Entity stored in the SourceSites table.
+/// Entity stored in the prefixed SourceSites table.
 /// </summary>
 public class SourceSites
 {
